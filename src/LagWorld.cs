@@ -6,11 +6,11 @@ public class LagWorld : BaseUnityPlugin
     private const string MOD_ID = "prisator.lagworld";
     public static RainWorldGame game;
     public static ProcessManager manager;
-    public static BepInEx.Logging.ManualLogSource phrog;
+    public static BepInEx.Logging.ManualLogSource logger;
 
     public void OnEnable()
     {
-        phrog = Logger;
+        logger = Logger;
         On.RainWorldGame.ctor += RainWorldGame_ctor;
         On.RainWorld.OnModsInit += OnModsInit;
         On.ProcessManager.ctor += ProcessManager_ctor;

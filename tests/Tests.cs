@@ -7,7 +7,7 @@ public class LagWorldTests
     static LagWorldTests() => new LagWorld().OnEnable();
 
     [Fact]
-    public void KeepsLogger() => Assert.NotNull(LagWorld.phrog);
+    public void KeepsLogger() => Assert.NotNull(LagWorld.logger);
 
     [Fact]
     public void TracksManagerAndGame()
