@@ -15,7 +15,7 @@ public class LagWorld : BaseUnityPlugin
         On.RainWorld.OnModsInit += OnModsInit;
         On.ProcessManager.ctor += ProcessManager_ctor;
         On.AbstractRoom.Update += AbstractRoomUpdate;
-        On.RoomRealizer.CanAbstractizeRoom += RoomRealizedCanAbstractizedRoom;
+        On.RoomRealizer.CanAbstractizeRoom += RoomRealizerCanAbstractizeRoom;
         On.PhysicalObject.Update += PhysicalObjectUpdate;
         On.PhysicalObject.RemoveGraphicsModule += PhysicalObjectRemoveGraphicsModule;
     }
@@ -28,7 +28,7 @@ public class LagWorld : BaseUnityPlugin
         orig(self, manager);
     }
 
-    public static bool RoomRealizedCanAbstractizedRoom(On.RoomRealizer.orig_CanAbstractizeRoom orig, RoomRealizer self, RoomRealizer.RealizedRoomTracker tracker)
+    public static bool RoomRealizerCanAbstractizeRoom(On.RoomRealizer.orig_CanAbstractizeRoom orig, RoomRealizer self, RoomRealizer.RealizedRoomTracker tracker)
     {
         // Returning false without calling orig means the room realizer never abstractizes any
         // room, so realized rooms stay loaded for the rest of the session.
